@@ -304,7 +304,7 @@ namespace PianoFX {
         /// Initialize the graphique component wiht default value 
         /// </summary>
         private void InitializeGraphiqueComponent() {
-            _blackSprite = new Sprite("ressources\\black.png", 1, 1);
+            _blackSprite = new Sprite("ressources/black.png", 1, 1);
 
             // (12 * 4) + 4 evaluates to 52, the same value handed to Resolutioneur in the
             // constructor.
@@ -318,9 +318,8 @@ namespace PianoFX {
                 _spritePianoWhite,
                 _spritePianoBlack
 			);
-			if(_pianoIsVisible)
-				_piano.drawPiano();
 
+            // The black strip goes first, so that the keys are drawn over it.
             SpritesManager.drawSprite(
                 _blackSprite,
                 1,                                  //nb V 
@@ -331,6 +330,8 @@ namespace PianoFX {
                 _resolutioneur.PianoHeight,         //Height
                 new ColorGL(255, 0, 0, 255)         //Color   
             );
+			if(_pianoIsVisible)
+				_piano.drawPiano();
         }
 
         private void btnOpenMidi_Click(object sender, EventArgs e) {
@@ -417,9 +418,9 @@ namespace PianoFX {
                 }
 
                 VideoCodec codec = (VideoCodec)cBox_VideoFormat.SelectedValue;
-                // The folder and name are joined with a backslash, and ".avi" is always appended
-                // whatever codec is chosen.
-                string fullname = tbVideoPath.Text + "\\" + tbVideoName.Text + ".avi";
+                // The name goes into the chosen folder, and ".avi" is always appended whatever
+                // codec is chosen.
+                string fullname = Path.Combine(tbVideoPath.Text, tbVideoName.Text + ".avi");
 
                 _videoManager = new VideoManager();
                 _videoManager.OpenVideoFileWriter(fullname, width, height, _frameSec, codec, bitRate);

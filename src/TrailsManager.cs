@@ -32,9 +32,9 @@ namespace PianoFX
         {
             // Paths are relative to the working directory. The note-number sheet is 6 frames in
             // one row.
-            _effect[0] = new Sprite("ressources\\empty.png", 1, 1);
-            empty = new Sprite("ressources\\empty.png", 1, 1);
-            NoteNumber = new Sprite("ressources\\noteNumber\\default.png", 6, 1);
+            _effect[0] = new Sprite("ressources/empty.png", 1, 1);
+            empty = new Sprite("ressources/empty.png", 1, 1);
+            NoteNumber = new Sprite("ressources/noteNumber/default.png", 6, 1);
 
 
 

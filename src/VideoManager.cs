@@ -34,7 +34,7 @@ namespace PianoFX
             VideoWidth = videoWidth;
             VideoHeight = videoHeight;
 
-            Video.Open(videoPath, VideoWidth, VideoHeight, 60, format, videoBitRate);
+            Video.Open(videoPath, VideoWidth, VideoHeight, frameSec, format, videoBitRate);
             SnapShotBmp = new Bitmap(VideoWidth, VideoHeight);
 
         }

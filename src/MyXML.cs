@@ -1,0 +1,67 @@
+using System.Linq;
+using System.Xml;
+
+namespace PianoFX
+{
+    /// <summary>
+    /// One skin entry of a ressources XML file: the child of the document root whose "type" and
+    /// "name" match (the last one read, if several do).
+    /// </summary>
+    class MyXML
+    {
+        public string Type { get; private set; }
+        public string Name { get; private set; }
+
+        private XmlNode _node;
+        private Sprite[] _tableSprite = new Sprite[0];
+
+        public int TableCount
+        {
+            get { return _tableSprite.Length; }
+        }
+
+        public MyXML(string type, string name, XmlDocument xml)
+        {
+            Type = type;
+            Name = name;
+            foreach (XmlNode node in xml.DocumentElement)
+            {
+                if (node["type"].InnerText == type && node["name"].InnerText == name)
+                {
+                    _node = node;
+                }
+            }
+        }
+
+        public string getAvatarURL()
+        {
+            return _node["avatar"].InnerText;
+        }
+
+        /// <summary>
+        /// The sprite of the entry's url, hSprites and vSprites.
+        /// </summary>
+        public Sprite CreateSprite()
+        {
+            return CreateSprite(_node);
+        }
+
+        /// <summary>
+        /// Loads each "sprite" (url, hSprites, vSprites) under the entry's "table".
+        /// </summary>
+        public void CreateTableSprite()
+        {
+            _tableSprite = _node["table"].SelectNodes("sprite").Cast<XmlNode>().Select(CreateSprite).ToArray();
+        }
+
+        public Sprite[] GetTableSprite()
+        {
+            return _tableSprite;
+        }
+
+        private static Sprite CreateSprite(XmlNode node)
+        {
+            return new Sprite(node["url"].InnerText, node["hSprites"].InnerText, node["vSprites"].InnerText);
+        }
+    }
+}
