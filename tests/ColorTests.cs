@@ -32,8 +32,8 @@ namespace PianoFX.Tests
             });
             Assert.Equal(new[] { 1.0, 0.0, 0.0 }, new[] { notes[0].Tint.Red, notes[0].Tint.Green, notes[0].Tint.Blue });
             Assert.Equal(1.0, notes[1].Tint.Green);
-            // The note is drawn in its colour: the placeholder note (70, 160, 255) tinted red.
-            Assert.Equal(new byte[] { 0, 0, 70 }, _fixture.Pixel((int)(notes[0].X + notes[0].Width / 2), (int)(notes[0].Y + notes[0]._height / 2)));
+            // The note is drawn in its colour.
+            Assert.Equal(new byte[] { 0, 0, 255 }, _fixture.Pixel((int)(notes[0].X + notes[0].Width / 2), (int)(notes[0].Y + notes[0]._height / 2)));
             Assert.Equal(255, _fixture.Pixel((int)(notes[1].X + notes[1].Width / 2), (int)(notes[1].Y + notes[1]._height / 2))[0]);
 
             // With double hands, notes left of the click take the left colour, the others the right.
