@@ -24,8 +24,6 @@ namespace Melanchall.DryWetMidi.Smf
         /// <summary>Reads a standard MIDI file. Throws if the file is not a MIDI file.</summary>
         public static MidiFile Read(string filePath)
         {
-            if (filePath == null)
-                throw new ArgumentNullException(nameof(filePath));
             // strictChecking = false: tolerate note-ons that never get a note-off (they are skipped).
             return new MidiFile(new NAudio.Midi.MidiFile(filePath, false));
         }
@@ -71,42 +69,27 @@ namespace Melanchall.DryWetMidi.Smf
 
             public TickConverter(NAudio.Midi.MidiFile file)
             {
-                int division = file.DeltaTicksPerQuarterNote;
+                int ticksPerQuarter = file.DeltaTicksPerQuarterNote;
                 var ticks = new List<long> { 0 };
                 var micros = new List<double> { 0.0 };
-                var perTick = new List<double>();
+                var perTick = new List<double> { DefaultMicrosecondsPerQuarterNote / (double)ticksPerQuarter };
+                var tempos = new List<NAudio.Midi.TempoEvent>();
+                for (int track = 0; track < file.Tracks; track++)
+                    tempos.AddRange(file.Events[track].OfType<NAudio.Midi.TempoEvent>());
 
-                if ((division & 0x8000) != 0)
+                foreach (var tempo in tempos.OrderBy(t => t.AbsoluteTime))
                 {
-                    // SMPTE division: high byte = -frames per second, low byte = ticks per frame.
-                    int framesPerSecond = -(sbyte)((division >> 8) & 0xFF);
-                    int ticksPerFrame = division & 0xFF;
-                    if (framesPerSecond == 29)
-                        framesPerSecond = 30; // 29.97 drop-frame counts 30 frames per nominal second
-                    perTick.Add(1000000.0 / Math.Max(1, framesPerSecond * ticksPerFrame));
-                }
-                else
-                {
-                    int ticksPerQuarter = Math.Max(1, division);
-                    var tempos = new List<NAudio.Midi.TempoEvent>();
-                    for (int track = 0; track < file.Tracks; track++)
-                        tempos.AddRange(file.Events[track].OfType<NAudio.Midi.TempoEvent>());
-
-                    perTick.Add(DefaultMicrosecondsPerQuarterNote / (double)ticksPerQuarter);
-                    foreach (var tempo in tempos.OrderBy(t => t.AbsoluteTime))
+                    long at = tempo.AbsoluteTime;
+                    double rate = tempo.MicrosecondsPerQuarterNote / (double)ticksPerQuarter;
+                    int last = ticks.Count - 1;
+                    if (at == ticks[last])
                     {
-                        long at = tempo.AbsoluteTime;
-                        double rate = tempo.MicrosecondsPerQuarterNote / (double)ticksPerQuarter;
-                        int last = ticks.Count - 1;
-                        if (at == ticks[last])
-                        {
-                            perTick[last] = rate; // later tempo at the same tick wins
-                            continue;
-                        }
-                        micros.Add(micros[last] + (at - ticks[last]) * perTick[last]);
-                        ticks.Add(at);
-                        perTick.Add(rate);
+                        perTick[last] = rate; // later tempo at the same tick wins
+                        continue;
                     }
+                    micros.Add(micros[last] + (at - ticks[last]) * perTick[last]);
+                    ticks.Add(at);
+                    perTick.Add(rate);
                 }
 
                 _segmentTicks = ticks.ToArray();
@@ -119,8 +102,6 @@ namespace Melanchall.DryWetMidi.Smf
                 int i = Array.BinarySearch(_segmentTicks, absoluteTicks);
                 if (i < 0)
                     i = ~i - 1;
-                if (i < 0)
-                    i = 0;
                 double us = _segmentMicros[i] + (absoluteTicks - _segmentTicks[i]) * _microsPerTick[i];
                 return (long)Math.Round(us / 1000.0, MidpointRounding.AwayFromZero);
             }
