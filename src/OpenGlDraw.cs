@@ -67,6 +67,7 @@ namespace PianoFX
                 );
 
             // On lie l'image a la texture que l'on a réserver en mémoire
+            texture = Texture.getTexture(Texture.setTexture());
             Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, texture);
 
             Gl.glTexParameteri(Tao.OpenGl.Gl.GL_TEXTURE_2D, Tao.OpenGl.Gl.GL_TEXTURE_MIN_FILTER, Tao.OpenGl.Gl.GL_NEAREST);
@@ -74,7 +75,7 @@ namespace PianoFX
 
             // Scan0 is only valid while the bits are locked, so the upload must come before
             // UnlockBits.
-            Gl.glTexImage2D(Tao.OpenGl.Gl.GL_TEXTURE_2D, 0, Tao.OpenGl.Gl.GL_RGB, bitmap.Width, bitmap.Height, 0, Tao.OpenGl.Gl.GL_RGBA, Tao.OpenGl.Gl.GL_UNSIGNED_BYTE, bitmapData.Scan0);
+            Gl.glTexImage2D(Tao.OpenGl.Gl.GL_TEXTURE_2D, 0, Tao.OpenGl.Gl.GL_RGBA, bitmap.Width, bitmap.Height, 0, 32993, Tao.OpenGl.Gl.GL_UNSIGNED_BYTE, bitmapData.Scan0);
 
             // On delock l'image en mémoire que l'on a fini d'utiliser
             bitmap.UnlockBits(bitmapData);
@@ -120,8 +121,8 @@ namespace PianoFX
             oneSpriteHeigh = (float)1 / nbImagesVerticales;
             posX1 = spriteFrameX / nbImagesHorizontales;
             posX2 = (spriteFrameX + 1) / nbImagesHorizontales;
-            posY1 = (float)spriteFrameY;
-            posY2 = (float)spriteFrameY;
+            posY1 = spriteFrameY / nbImagesVerticales;
+            posY2 = (spriteFrameY + 1) / nbImagesVerticales;
 
             opacity = 255;
 
@@ -134,6 +135,7 @@ namespace PianoFX
                 );
 
             // On lie l'image a la texture que l'on a réserver en mémoire
+            texture = Texture.getTexture(Texture.setTexture());
             Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, texture);
 
             Gl.glTexParameteri(Tao.OpenGl.Gl.GL_TEXTURE_2D, Tao.OpenGl.Gl.GL_TEXTURE_MIN_FILTER, Tao.OpenGl.Gl.GL_NEAREST);
@@ -142,7 +144,7 @@ namespace PianoFX
             Gl.glTexParameteri(Tao.OpenGl.Gl.GL_TEXTURE_2D, Tao.OpenGl.Gl.GL_TEXTURE_MIN_FILTER, Tao.OpenGl.Gl.GL_LINEAR);
             Gl.glTexParameteri(Tao.OpenGl.Gl.GL_TEXTURE_2D, Tao.OpenGl.Gl.GL_TEXTURE_MAG_FILTER, Tao.OpenGl.Gl.GL_NEAREST);
 
-            Gl.glTexImage2D(Tao.OpenGl.Gl.GL_TEXTURE_2D, 0, Tao.OpenGl.Gl.GL_RGB, bitmap.Width, bitmap.Height, 0, 32993, Tao.OpenGl.Gl.GL_UNSIGNED_BYTE, bitmapData.Scan0);
+            Gl.glTexImage2D(Tao.OpenGl.Gl.GL_TEXTURE_2D, 0, Tao.OpenGl.Gl.GL_RGBA, bitmap.Width, bitmap.Height, 0, 32993, Tao.OpenGl.Gl.GL_UNSIGNED_BYTE, bitmapData.Scan0);
 
             // On delock l'image en mémoire que l'on a fini d'utiliser
             bitmap.UnlockBits(bitmapData);
@@ -169,23 +171,23 @@ namespace PianoFX
             // as alpha, 255 being opaque.
             Gl.glColor4ub(255, 255, 255, opacity);
 
-            Gl.glTexCoord2f(posX1, 0);
+            Gl.glTexCoord2f(posX1, posY1);
             Gl.glVertex2f(0 + poScreenX, 0 + poScreenY);
 
-            Gl.glTexCoord2f(posX1, 1);
+            Gl.glTexCoord2f(posX1, posY2);
             // height / nbImagesVerticales is integer division, so 100 over 3 rows gives 33.
             Gl.glVertex2f(0 + poScreenX, height / nbImagesVerticales + poScreenY);
 
-            Gl.glTexCoord2f(posX2, 1);
+            Gl.glTexCoord2f(posX2, posY2);
             // The drawn width is one column of the bitmap: 400 px over 4 columns gives a 100 px
             // quad.
             Gl.glVertex2f((float)width / (float)nbImagesHorizontales + poScreenX, height / nbImagesVerticales + poScreenY);
 
-            Gl.glTexCoord2f(posX2, 0);
+            Gl.glTexCoord2f(posX2, posY1);
             Gl.glVertex2f((float)width / (float)nbImagesHorizontales + poScreenX, 0 + poScreenY);
 
-            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
             Gl.glEnd();
+            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
         }
 
         /// <summary>
@@ -200,15 +202,15 @@ namespace PianoFX
 
         public void nextSprite()
         {
-            posX1++; posX2++;
+            posX1 += oneSpriteWidth; posX2 += oneSpriteWidth;
         }
 
         public void setSprite(int x, int y)
         {
-            posX1 = x;
-            posX2 = x + 1;
-            posY1 = y;
-            posY2 = y + 1;
+            posX1 = x / nbImagesHorizontales;
+            posX2 = (x + 1) / nbImagesHorizontales;
+            posY1 = (float)y / nbImagesVerticales;
+            posY2 = (float)(y + 1) / nbImagesVerticales;
         }
 
         public float getNbImagesHorizontales() { return nbImagesHorizontales; }
@@ -228,6 +230,7 @@ namespace PianoFX
         /// </summary>
         public void setBitmap(string path)
         {
+            bitmap.Dispose();
             bitmap = new Bitmap(path);
         }
 

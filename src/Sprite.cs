@@ -115,10 +115,8 @@ namespace PianoFX
         {
             Path = path;
 
-            bitmap = new Bitmap(path);
-
-            // The counts are parsed before any texture slot is taken, so bad text such as "abc"
-            // throws without allocating one.
+            // The counts are parsed before the bitmap is opened or any texture slot is taken, so
+            // bad text such as "abc" throws without holding either.
             if (!int.TryParse(nbIH, out nbImageHorizontal))
             {
                 throw new Exception("Sprite - Nombre d'image Horrizontal en erreur: " + nbIH);
@@ -127,6 +125,8 @@ namespace PianoFX
             {
                 throw new Exception("Sprite - Nombre d'image Horrizontal en erreur: " + nbIV);
             }
+
+            bitmap = new Bitmap(path);
 
             texture = Texture.setTexture();
 
@@ -161,7 +161,7 @@ namespace PianoFX
         /// <summary>
         /// Only the Bitmap is replaced. The uploaded texture still shows the old image.
         /// </summary>
-        public void setBitmap(string path) { bitmap = new Bitmap(path); }
+        public void setBitmap(string path) { bitmap?.Dispose(); bitmap = new Bitmap(path); }
 
         public float getWidth() { return bitmap.Width; }
         public float getHeight() { return bitmap.Height; }
@@ -192,12 +192,12 @@ namespace PianoFX
 
         public double GetTexW()
         {
-            return (_imgX + (1 / (double)nbImageHorizontal));
+            return ((_imgX + 1) / (double)nbImageHorizontal);
         }
 
         public double GetTexH()
         {
-            return (_imgY + (1 / (double)nbImageVertical));
+            return ((_imgY + 1) / (double)nbImageVertical);
         }
 
         public void SelectSprite(int x, int y)
@@ -207,10 +207,10 @@ namespace PianoFX
             // The frame indices and the derived coordinates are stored together here. The Tex
             // properties can still be set on their own afterwards.
             TexX = x / (double) nbImageHorizontal;
-            TexW = x + 1 / (double) nbImageHorizontal;
+            TexW = (x + 1) / (double) nbImageHorizontal;
 
             TexY = y / (double) nbImageVertical;
-            TexH = y + 1 / (double) nbImageVertical;
+            TexH = (y + 1) / (double) nbImageVertical;
         }
 
         /// <summary>

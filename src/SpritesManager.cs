@@ -18,7 +18,7 @@ namespace PianoFX
             }
 
             Gl.glEnable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
-            Gl.glActiveTexture((int)s.getTexture());
+            Gl.glActiveTexture(Tao.OpenGl.Gl.GL_TEXTURE0);
             Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, s.getTexture());
 
             // MODULATE multiplies each texel by the current colour, so the colour tints the sprite
@@ -41,8 +41,8 @@ namespace PianoFX
             Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
             Gl.glVertex2d(w + x, y);
 
-            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
             Gl.glEnd();
+            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
         }
 
 
@@ -63,11 +63,11 @@ namespace PianoFX
         public static void drawSpriteEffect(Sprite s, double frameX, double frameY, double x, double y, double w, double h, ColorGL color)
         {
             Gl.glEnable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
-            Gl.glActiveTexture((int)s.getTexture());
+            Gl.glActiveTexture(Tao.OpenGl.Gl.GL_TEXTURE0);
             Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, s.getTexture());
-            Gl.glBegin(Tao.OpenGl.Gl.GL_POLYGON);
-
             Gl.glTexEnvi( Tao.OpenGl.Gl.GL_TEXTURE_ENV, Tao.OpenGl.Gl.GL_TEXTURE_ENV_MODE, Tao.OpenGl.Gl.GL_MODULATE);
+
+            Gl.glBegin(Tao.OpenGl.Gl.GL_POLYGON);
 
             Gl.glColor4d(color.Red, color.Green, color.Blue, color.Alpha);
 
@@ -87,14 +87,14 @@ namespace PianoFX
             Gl.glTexCoord2d((frameX + 1) / w1, frameY / h1);
             Gl.glVertex2d(w + x, y);
 
-            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
             Gl.glEnd();
+            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
         }
 
         public static void drawSprite(Sprite s, int frameX, int frameY, double x, double y, double w, double h, bool b, ColorGL color)
         {
             Gl.glEnable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
-            Gl.glActiveTexture((int)s.getTexture());
+            Gl.glActiveTexture(Tao.OpenGl.Gl.GL_TEXTURE0);
             Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, s.getTexture());
             Gl.glBegin(Tao.OpenGl.Gl.GL_POLYGON);
             // Values above 1 are clamped to 1, so the first pass is untinted and only alpha comes
@@ -113,8 +113,8 @@ namespace PianoFX
             Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
             Gl.glVertex2d(w + x, y);
 
-            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
             Gl.glEnd();
+            Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
 
             // The second pass unbinds the texture and lays a flat colour at 0.3 alpha over the
             // same rectangle.

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,12 @@ namespace PianoFX.Tests
         {
             _fixture = fixture;
         }
+
+        [DllImport("libGL.so.1")]
+        private static extern int glGetError();
+
+        [DllImport("libGL.so.1")]
+        private static extern byte glIsEnabled(int capability);
 
         private int DustCount()
         {
@@ -54,6 +61,17 @@ namespace PianoFX.Tests
             int y = (int)resolutioneur.Height - 5;
             Assert.True(_fixture.Pixel((int)resolutioneur.PianoStructure[39].StartPosition_X + 2, y)[0] < 200);
             Assert.Equal(255, _fixture.Pixel((int)resolutioneur.PianoStructure[41].StartPosition_X + 2, y)[0]);
+
+            // Drawing the notes, effects and keys raises no GL error and leaves texturing off.
+            _fixture.Ui(() =>
+            {
+                while (glGetError() != 0)
+                {
+                }
+                _fixture.Get<Control>("Screen").Refresh();
+                Assert.Equal(0, glGetError());
+                Assert.Equal(0, glIsEnabled(Tao.OpenGl.Gl.GL_TEXTURE_2D));
+            });
 
             // A hit starts one dust only, until the hits are reset after a jump.
             int before = 0, afterMove = 0, afterReset = 0;
