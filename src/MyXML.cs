@@ -47,6 +47,15 @@ namespace PianoFX
         }
 
         /// <summary>
+        /// The sprite of the entry's url, hSprites and vSprites named with suffix, such as
+        /// urlWhite, hSpritesWhite and vSpritesWhite for a Piano entry's white keys.
+        /// </summary>
+        public Sprite CreateSprite(string suffix)
+        {
+            return new Sprite(_node["url" + suffix].InnerText, _node["hSprites" + suffix].InnerText, _node["vSprites" + suffix].InnerText);
+        }
+
+        /// <summary>
         /// Loads each "sprite" (url, hSprites, vSprites) under the entry's "table".
         /// </summary>
         public void CreateTableSprite()

@@ -376,19 +376,25 @@ namespace PianoFX {
         /// Encode video from midi file, framerate, effect, ... 
         /// </summary>
         private void traitementFFMPEG() {
-            // The writer must be open before CreateVideo writes frames, and it is closed only
-            // after the last one.
-            openFileWriter();
-            CreateVideo();
-            closeFileWriter(_videoWriter);
-            probar_Render.Value = 0;
+            // The writer must be open before CreateVideo writes frames, and it is closed after
+            // the last one, or after the frame that failed.
+            if (!openFileWriter())
+                return;
+            try {
+                CreateVideo();
+            } finally {
+                closeFileWriter(_videoWriter);
+                probar_Render.Value = 0;
+            }
         }
 
         /// <summary>
         /// Open the video writter enable to record every new frame
         /// </summary>
-        private void openFileWriter() {
+        private bool openFileWriter() {
             try {
+                // The Frame box may have changed since the MIDI file was loaded.
+                InitFrameSec();
                 int bitRate = 2000 * 1000 * 6;
                 // "1280 x 720 " splits on 'x' into "1280 " and " 720 ". Trim removes the padding
                 // before parsing.
@@ -424,8 +430,10 @@ namespace PianoFX {
 
                 _videoManager = new VideoManager();
                 _videoManager.OpenVideoFileWriter(fullname, width, height, _frameSec, codec, bitRate);
+                return true;
             } catch(Exception e)  {
 				ShowErrorMessageDialog("Video not create - Fail to open the video file", e);
+                return false;
             }
         }
 
@@ -502,47 +510,50 @@ namespace PianoFX {
             Collisioneur.Reset();
             _midiManager.ResetColision();
 
-            // The length is 60 frames per second of MIDI duration plus a 10-second tail.
-            // timer_Tick stops preview at the same bound. Example: a 120 s file gives (120 + 10) *
-            // 60 = 7800.
-            double totalframeCount = (_midiManager.Midi_FileDuration_TotalSecond + 10) * 60.0;
-            // With the 10-second tail, a non-negative duration gives at least 600 frames, so
-            // uiIncrement is at least 6 and the modulo below never divides by zero. Example: 7800
-            // frames give a step of 78, so the bar advances about 100 times.
-            int uiIncrement = (int)totalframeCount / 100;
+            // The length is the chosen frames per second of MIDI duration plus a 10-second tail.
+            // timer_Tick stops preview at the same bound. Example: a 120 s file at 60 frames a
+            // second gives (120 + 10) * 60 = 7800.
+            double totalframeCount = (_midiManager.Midi_FileDuration_TotalSecond + 10) * _frameSec;
+            // The step is at least 1, so the modulo below never divides by zero, even at a low
+            // frame rate. Example: 7800 frames give a step of 78, so the bar advances about 100
+            // times.
+            int uiIncrement = Math.Max(1, (int)totalframeCount / 100);
 			// The bound is inclusive, so 7800 means 7801 frames are written, from frame 0 through
 			// frame 7800.
-			for (int i = 0; i <= totalframeCount; i++) {
-                if (i % uiIncrement == 0) {
-                    probar_Render.Increment(1);
+            try {
+				for (int i = 0; i <= totalframeCount; i++) {
+                    if (i % uiIncrement == 0) {
+                        probar_Render.Increment(1);
+                    }
+                    _midiManager.MoveTabSquareGLFixedMilliSecond(i, _screenConfiguration);
+                    // Refresh repaints the control at once through Screen_Paint, so the frame is fully
+                    // drawn before the next line hands it to the video writer. Keep this order.
+                    Screen.Refresh();
+                    _videoManager.WriteVideoFileWriter();
+                    Application.DoEvents();
                 }
-                _midiManager.MoveTabSquareGLFixedMilliSecond(i, _screenConfiguration);
-                // Refresh repaints the control at once through Screen_Paint, so the frame is fully
-                // drawn before the next line hands it to the video writer. Keep this order.
-                Screen.Refresh();
-                _videoManager.WriteVideoFileWriter();
-                Application.DoEvents();
-            }
-            // This restores the preview resolution and rebuilds the Piano at that size, since the
-            // current one was sized for the render.
-            _resolutioneur.setResolution(_originalResolutionWidth, _originalResolutionHeight);
-            _openGLManager.Resize(_originalResolutionWidth, _originalResolutionHeight);
-            _midiManager.InitResolution(_screenConfiguration);
-            _piano = new Piano(
-                _resolutioneur.Width,
-                _resolutioneur.PianoHeight,
-                (12 * 4) + 4,
-                36,
-                _noteColor,
-                _resolutioneur,
-                _spritePianoWhite,
-                _spritePianoBlack
-            );
+            } finally {
+                // This restores the preview resolution and rebuilds the Piano at that size, since the
+                // current one was sized for the render.
+                _resolutioneur.setResolution(_originalResolutionWidth, _originalResolutionHeight);
+                _openGLManager.Resize(_originalResolutionWidth, _originalResolutionHeight);
+                _midiManager.InitResolution(_screenConfiguration);
+                _piano = new Piano(
+                    _resolutioneur.Width,
+                    _resolutioneur.PianoHeight,
+                    (12 * 4) + 4,
+                    36,
+                    _noteColor,
+                    _resolutioneur,
+                    _spritePianoWhite,
+                    _spritePianoBlack
+                );
 
-			// Reloading the offsets from the track bars undoes the scaling applied before
-			// rendering.
-			_BGPositionX = tBar_BGPositionX.Value;
-            _BGPositionY = tBar_BGPositionY.Value;
+				// Reloading the offsets from the track bars undoes the scaling applied before
+				// rendering.
+				_BGPositionX = tBar_BGPositionX.Value;
+                _BGPositionY = tBar_BGPositionY.Value;
+            }
 
 		   }
 
@@ -595,7 +606,7 @@ namespace PianoFX {
             // follows the tick rate.
             _midiManager.MoveTabSquareGLFixedMilliSecond(_frameNumber, _screenConfiguration);
             Screen.Refresh();
-			if (_frameNumber > (_midiManager.Midi_FileDuration_TotalSecond + 10) * 60) {
+			if (_frameNumber > (_midiManager.Midi_FileDuration_TotalSecond + 10) * _screenConfiguration.FPS) {
                 _timer.Stop();
 			}
         }
@@ -864,7 +875,7 @@ namespace PianoFX {
 
         private void bt_Reculer_Click(object sender, EventArgs e) {
             _timer.Stop();
-            // The step is 60 frames, the same per-second factor used by the playback end check.
+            // The step is 60 frames, a second at 60 frames a second.
             // Collisions are cleared afterwards so they do not carry across the jump.
             _frameNumber = _frameNumber - 60;
             _midiManager.MoveTabSquareGLFixedMilliSecond(_frameNumber, _screenConfiguration);
@@ -897,7 +908,8 @@ namespace PianoFX {
                     }
                 }
             }
-            catch (Exception) {
+            catch (Exception except) {
+                ShowErrorMessageDialog("lb_light_SelectedIndexChanged: " + except.ToString());
             }
         }
 
@@ -969,6 +981,21 @@ namespace PianoFX {
             foreach (MyXML myXml in _listPiano) {
                 if (myXml.Name == lb_Piano.SelectedItem.ToString()) {
                     pnl_piano.BackgroundImage = new Bitmap(myXml.getAvatarURL());
+                    // Hide has no keys; any other entry's keys replace those of the keyboard.
+                    if (_pianoIsVisible) {
+                        _spritePianoWhite = myXml.CreateSprite("White");
+                        _spritePianoBlack = myXml.CreateSprite("Black");
+                        _piano = new Piano(
+                            _resolutioneur.Width,
+                            _resolutioneur.PianoHeight,
+                            (12 * 4) + 4,
+                            36,
+                            _noteColor,
+                            _resolutioneur,
+                            _spritePianoWhite,
+                            _spritePianoBlack
+                        );
+                    }
                 }
             }
         }

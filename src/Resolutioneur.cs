@@ -51,7 +51,7 @@ namespace PianoFX
             }
             // height / 4 is integer division, so height 601 gives 601 - 150 = 451.
             HeightEffect = height - (height / 4);
-            WidthNoteWhite = Width / numberWhiteNotes; 
+            WidthNoteWhite = Width / NumberWhiteNotes; 
             // Black keys are two thirds of a white key, so a white width of 30 gives 20.
             WidthNoteBlack = WidthNoteWhite * ((double) 2/3); // Width de la black note par rapport a la width de la white note, les black note fesse 2/3 des width de white note
             tabNumNote = PianoInformation.GetTabNumNote(); // Recupere le table des noteNumber dans l'ordre

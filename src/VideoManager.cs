@@ -43,6 +43,7 @@ namespace PianoFX
         {
 
             // A fresh bitmap each frame, disposed once it has been written.
+            SnapShotBmp.Dispose();
             SnapShotBmp = new Bitmap(VideoWidth, VideoHeight);
             // At 32 bpp the stride is width * 4 with no padding, which matches the tightly packed
             // rows glReadPixels writes.

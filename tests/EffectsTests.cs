@@ -1,8 +1,14 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace PianoFX.Tests
@@ -93,6 +99,43 @@ namespace PianoFX.Tests
             // The chord is released when it ends and the next note sounds.
             _fixture.Ui(() => midiManager.MoveTabSquareGLFixedMilliSecond(70, screenConfiguration));
             Assert.Equal(new[] { 51 }, PressedKeys());
+        }
+
+        [Fact]
+        public void AKeyboardEntryDrawsTheKeysOfItsSkin()
+        {
+            string red = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (Bitmap bitmap = new Bitmap(4, 2))
+            {
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.Clear(Color.Red);
+                }
+                bitmap.Save(red, ImageFormat.Png);
+            }
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml("<skins><skin><type>Piano</type><name>Red</name><avatar>" + red + "</avatar><urlWhite>" + red + "</urlWhite>"
+                + "<hSpritesWhite>4</hSpritesWhite><vSpritesWhite>2</vSpritesWhite><urlBlack>" + red + "</urlBlack>"
+                + "<hSpritesBlack>1</hSpritesBlack><vSpritesBlack>2</vSpritesBlack></skin></skins>");
+            ListBox pianos = _fixture.Get<ListBox>("lb_Piano");
+            Resolutioneur resolutioneur = _fixture.Get<Resolutioneur>("_resolutioneur");
+            int x = (int)resolutioneur.PianoStructure[41].StartPosition_X + 2, y = (int)resolutioneur.Height - 5;
+            _fixture.Load(FormFixture.WriteMidi(new[] { 60, 5000, 100 }));
+            _fixture.Ui(() =>
+            {
+                _fixture.Get<List<MyXML>>("_listPiano").Add(new MyXML("Piano", "Red", xml));
+                pianos.Items.Add("Red");
+                pianos.SelectedItem = "Red";
+            });
+            byte[] chosen = _fixture.Pixel(x, y);
+            _fixture.Ui(() =>
+            {
+                pianos.SelectedItem = "Default";
+                pianos.Items.Remove("Red");
+                _fixture.Get<List<MyXML>>("_listPiano").RemoveAt(2);
+            });
+            Assert.Equal(new byte[] { 0, 0, 255 }, chosen);
+            Assert.Equal(new byte[] { 255, 255, 255 }, _fixture.Pixel(x, y));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -51,6 +52,30 @@ namespace PianoFX.Tests
         public object Call(string method, params object[] args)
         {
             return typeof(PianoFXForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+        }
+
+        /// <summary>
+        /// Runs action on the form's thread, closing each message box it shows; returns how many
+        /// it showed.
+        /// </summary>
+        public int Dialogs(Action action)
+        {
+            IAsyncResult result = Form.BeginInvoke(action);
+            int count = 0;
+            while (!result.IsCompleted)
+            {
+                Thread.Sleep(200);
+                Ui(() =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToArray())
+                    {
+                        dialog.Close();
+                        count++;
+                    }
+                });
+            }
+            Form.EndInvoke(result);
+            return count;
         }
 
         /// <summary>

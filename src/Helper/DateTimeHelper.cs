@@ -8,7 +8,7 @@ namespace PianoFX.Helper
         public static String ToFullTime(this DateTime dt)
         {
             // The "/" and ":" become the current culture's date and time separators.
-            return dt.ToString("dd/MM/yyyy hh:mm:ss:mi");
+            return dt.ToString("dd/MM/yyyy HH:mm:ss:fff");
         }
         #endregion
     }
