@@ -43,7 +43,7 @@ namespace PianoFX
         /// </summary>
         public Sprite CreateSprite()
         {
-            return CreateSprite(_node);
+            return CreateSprite(_node, "");
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace PianoFX
         /// </summary>
         public Sprite CreateSprite(string suffix)
         {
-            return new Sprite(_node["url" + suffix].InnerText, _node["hSprites" + suffix].InnerText, _node["vSprites" + suffix].InnerText);
+            return CreateSprite(_node, suffix);
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace PianoFX
         /// </summary>
         public void CreateTableSprite()
         {
-            _tableSprite = _node["table"].SelectNodes("sprite").Cast<XmlNode>().Select(CreateSprite).ToArray();
+            _tableSprite = _node["table"].SelectNodes("sprite").Cast<XmlNode>().Select(node => CreateSprite(node, "")).ToArray();
         }
 
         public Sprite[] GetTableSprite()
@@ -68,9 +68,9 @@ namespace PianoFX
             return _tableSprite;
         }
 
-        private static Sprite CreateSprite(XmlNode node)
+        private static Sprite CreateSprite(XmlNode node, string suffix)
         {
-            return new Sprite(node["url"].InnerText, node["hSprites"].InnerText, node["vSprites"].InnerText);
+            return new Sprite(node["url" + suffix].InnerText, node["hSprites" + suffix].InnerText, node["vSprites" + suffix].InnerText);
         }
     }
 }
