@@ -82,7 +82,7 @@ namespace PianoFX
 
 
 
-            oneSpriteWidth = (float)1 / nbImagesHorizontales;
+            oneSpriteWidth = 1 / nbImagesHorizontales;
             oneSpriteHeigh = 1 / nbImagesVerticales;
             posX1 = 0;
             posX2 = 1;
@@ -117,7 +117,7 @@ namespace PianoFX
             width = w;
             height = h;
 
-            oneSpriteWidth = (float)1 / nbImagesHorizontales;
+            oneSpriteWidth = 1 / nbImagesHorizontales;
             oneSpriteHeigh = (float)1 / nbImagesVerticales;
             posX1 = spriteFrameX / nbImagesHorizontales;
             posX2 = (spriteFrameX + 1) / nbImagesHorizontales;
@@ -181,10 +181,10 @@ namespace PianoFX
             Gl.glTexCoord2f(posX2, posY2);
             // The drawn width is one column of the bitmap: 400 px over 4 columns gives a 100 px
             // quad.
-            Gl.glVertex2f((float)width / (float)nbImagesHorizontales + poScreenX, height / nbImagesVerticales + poScreenY);
+            Gl.glVertex2f(width / nbImagesHorizontales + poScreenX, height / nbImagesVerticales + poScreenY);
 
             Gl.glTexCoord2f(posX2, posY1);
-            Gl.glVertex2f((float)width / (float)nbImagesHorizontales + poScreenX, 0 + poScreenY);
+            Gl.glVertex2f(width / nbImagesHorizontales + poScreenX, 0 + poScreenY);
 
             Gl.glEnd();
             Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);

@@ -116,7 +116,7 @@ namespace PianoFX
             // Notes outside 21..108 return 0, the left edge, instead of throwing. The range check
             // also keeps NoteNumber - 21 inside the 88-entry tabNumNote table.
             double position = 0;
-            if ((byte)note.NoteNumber >= 21 && (byte)note.NoteNumber <= 108)
+            if (note.NoteNumber >= 21 && note.NoteNumber <= 108)
             {
                 if (!note.NoteName.ToString().Contains("Sharp"))
                 {
@@ -134,14 +134,14 @@ namespace PianoFX
         {
             // tabNumNote is treated as a 1-based white-key ordinal. Subtracting 1 puts the first
             // white key at 0, so ordinal 3 with width 20 starts at 40.
-            return (tabNumNote[(byte)note.NoteNumber - 21] - 1) * WidthNoteWhite;
+            return (tabNumNote[note.NoteNumber - 21] - 1) * WidthNoteWhite;
         }
 
         private double CalculatePositionBlackNote(Note note)
         {
             // A black key starts from the same white-key slot as its table entry, shifted right by
             // GetOffset.
-            return (tabNumNote[(byte)note.NoteNumber - 21] - 1) * WidthNoteWhite + GetOffset(note.NoteName.ToString());
+            return (tabNumNote[note.NoteNumber - 21] - 1) * WidthNoteWhite + GetOffset(note.NoteName.ToString());
         }
 
         /**
@@ -189,7 +189,7 @@ namespace PianoFX
                 }
                 else
                 {
-                    position += WidthNoteWhite / 2; ;
+                    position += WidthNoteWhite / 2;
                 }
             }
             return position;
@@ -233,7 +233,7 @@ namespace PianoFX
                     }
                     if (PianoInformation.GetTabShortName()[i].Contains("F"))
                     {
-                        tempPos_1 = tempPos_1 - (WidthNoteBlack * (double)(3.0f / 4.0f));
+                        tempPos_1 = tempPos_1 - (WidthNoteBlack * (3.0f / 4.0f));
                     }
                     if (PianoInformation.GetTabShortName()[i].Contains("G"))
                     {

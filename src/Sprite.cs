@@ -181,12 +181,12 @@ namespace PianoFX
         public double GetTexX()
         {
             // Column 1 of 4 gives 0.25.
-            return (double) _imgX / (double) nbImageHorizontal;
+            return (double) _imgX / nbImageHorizontal;
         }
 
         public double GetTexY()
         {
-            return (double) _imgY / (double) nbImageVertical;
+            return (double) _imgY / nbImageVertical;
         }
 
 

@@ -29,16 +29,16 @@ namespace PianoFX
 
             // The vertices go top-left, bottom-left, bottom-right, top-right, with v growing with
             // y.
-            Gl.glTexCoord2d((double)(double)frameX / (double)s.getNbImageHorizontal(), (double)(double)frameY / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
             Gl.glVertex2d(x, y);
 
-            Gl.glTexCoord2d((double)frameX / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
             Gl.glVertex2d(x, h + y);
 
-            Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
             Gl.glVertex2d(w + x, h + y);
 
-            Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
             Gl.glVertex2d(w + x, y);
 
             Gl.glEnd();
@@ -101,16 +101,16 @@ namespace PianoFX
             // from color.
             Gl.glColor4d(255, 255, 255, color.Alpha);
 
-            Gl.glTexCoord2d((double)frameX / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
             Gl.glVertex2d(x, y);
 
-            Gl.glTexCoord2d((double)frameX / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
             Gl.glVertex2d(x, h + y);
 
-            Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
             Gl.glVertex2d(w + x, h + y);
 
-            Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
+            Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
             Gl.glVertex2d(w + x, y);
 
             Gl.glEnd();
@@ -125,16 +125,16 @@ namespace PianoFX
                 Gl.glColor4d(color.Red, color.Green, color.Blue, 0.3);
                 Gl.glBegin(Tao.OpenGl.Gl.GL_POLYGON);
 
-                Gl.glTexCoord2d((double)frameX / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
+                Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
                 Gl.glVertex2d(x, y);
 
-                Gl.glTexCoord2d((double)frameX / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+                Gl.glTexCoord2d((double)frameX / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
                 Gl.glVertex2d(x, h + y);
 
-                Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)(frameY + 1) / (double)s.getNbImageVertical());
+                Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)(frameY + 1) / s.getNbImageVertical());
                 Gl.glVertex2d(w + x, h + y);
 
-                Gl.glTexCoord2d((double)(frameX + 1) / (double)s.getNbImageHorizontal(), (double)frameY / (double)s.getNbImageVertical());
+                Gl.glTexCoord2d((double)(frameX + 1) / s.getNbImageHorizontal(), (double)frameY / s.getNbImageVertical());
                 Gl.glVertex2d(w + x, y);
                 Gl.glEnd();
             }
