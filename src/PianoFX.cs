@@ -147,14 +147,12 @@ namespace PianoFX {
         /// </summary>
         private void InitializeComponentManually() {
             cBox_VideoFormat.DataSource = Enum.GetValues(typeof(VideoCodec));
-            string path = "";
             // Every .xml file under "ressources" is loaded, including subfolders. The order
             // follows what Directory.GetFiles returns.
             string[] listFiles = Directory.GetFiles("ressources", "*.xml", SearchOption.AllDirectories);
             foreach (var file in listFiles) {
-                path = file;
                 XmlDocument xml = new XmlDocument();
-                xml.Load(path);
+                xml.Load(file);
                 _listXml.Add(xml);
             }
             foreach (XmlDocument ele in _listXml) {
