@@ -130,7 +130,7 @@ namespace PianoFX
             for (int i = 0; i < _tabSquareGL.Length; i++)
             {
                 _tabSquareGL[i].X = _resolutioneur.getPosition(_notes[i]);
-                _tabSquareGL[i].Width = _resolutioneur.getNoteWeight(_notes[i]);
+                _tabSquareGL[i].Width = _resolutioneur.getNoteWidth(_notes[i]);
                 _tabSquareGL[i]._height = _notes[i].Length * screenConfiguration.Speed;
             }
         }

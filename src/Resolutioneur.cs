@@ -97,7 +97,7 @@ namespace PianoFX
         * @param note la note donné
         * @return la Width
         */
-        public double getNoteWeight(Note note)
+        public double getNoteWidth(Note note)
         {
             // SI les notes sont des notes # alors ils ont un specificité est sont plus petite que les autre
             if (note.NoteName.ToString().Contains("Sharp"))

@@ -71,27 +71,27 @@ namespace PianoFX
 
             Gl.glColor4d(color.Red, color.Green, color.Blue, color.Alpha);
 
-            int w1 = s.getNbImageHorizontal();
-            int h1 = s.getNbImageVertical();
+            int columns = s.getNbImageHorizontal();
+            int rows = s.getNbImageVertical();
             // The frame indices are doubles here, so fractional frames land between cells. frameX
             // 1.5 of 4 columns gives u 0.375 to 0.625.
-            Gl.glTexCoord2d(frameX / w1, frameY / h1);
+            Gl.glTexCoord2d(frameX / columns, frameY / rows);
             Gl.glVertex2d(x, y);
 
-            Gl.glTexCoord2d(frameX / w1, (frameY + 1) / h1);
+            Gl.glTexCoord2d(frameX / columns, (frameY + 1) / rows);
             Gl.glVertex2d(x, h + y);
 
-            Gl.glTexCoord2d((frameX + 1) / w1, (frameY + 1) / h1);
+            Gl.glTexCoord2d((frameX + 1) / columns, (frameY + 1) / rows);
             Gl.glVertex2d(w + x, h + y);
 
-            Gl.glTexCoord2d((frameX + 1) / w1, frameY / h1);
+            Gl.glTexCoord2d((frameX + 1) / columns, frameY / rows);
             Gl.glVertex2d(w + x, y);
 
             Gl.glEnd();
             Gl.glDisable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
         }
 
-        public static void drawSprite(Sprite s, int frameX, int frameY, double x, double y, double w, double h, bool b, ColorGL color)
+        public static void drawSprite(Sprite s, int frameX, int frameY, double x, double y, double w, double h, bool withColorLayer, ColorGL color)
         {
             Gl.glEnable(Tao.OpenGl.Gl.GL_TEXTURE_2D);
             Gl.glActiveTexture(Tao.OpenGl.Gl.GL_TEXTURE0);
@@ -118,7 +118,7 @@ namespace PianoFX
 
             // The second pass unbinds the texture and lays a flat colour at 0.3 alpha over the
             // same rectangle.
-            if (b == true)
+            if (withColorLayer)
             {
                 Gl.glBindTexture(Tao.OpenGl.Gl.GL_TEXTURE_2D, 0);
                 Gl.glTexEnvi( Tao.OpenGl.Gl.GL_TEXTURE_ENV, Tao.OpenGl.Gl.GL_TEXTURE_ENV_MODE, Tao.OpenGl.Gl.GL_MODULATE);
