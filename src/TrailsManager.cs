@@ -21,7 +21,7 @@ namespace PianoFX
         private double h;
         private double x;
         private double y;
-        private static int tempo;
+        private static int callCount;
 
         public static Sprite[] _effect = new Sprite[20];
         public static Sprite[] _effect01 = new Sprite[20];
@@ -38,7 +38,7 @@ namespace PianoFX
 
 
 
-            tempo = 0;
+            callCount = 0;
         }
 
         public void SetEffect(MyXML xml)
@@ -54,7 +54,7 @@ namespace PianoFX
         }
 
         /// <summary>
-        /// With fewer than two effects this always returns empty. Otherwise tempo, static and
+        /// With fewer than two effects this always returns empty. Otherwise callCount, static and
         /// shared by all callers, cycles 1..99 then 0. One call in five gets the effect and the
         /// rest get empty.
         /// </summary>
@@ -64,12 +64,12 @@ namespace PianoFX
             {
                 return empty;
             }
-            tempo++;
-            if (tempo == 100)
+            callCount++;
+            if (callCount == 100)
             {
-                tempo = 0;
+                callCount = 0;
             }
-            if (tempo % 5 == 0)
+            if (callCount % 5 == 0)
             {
                 return _effect[i];
             }
