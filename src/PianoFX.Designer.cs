@@ -671,7 +671,7 @@ namespace PianoFX {
             this.bt_ColorAll.TabIndex = 40;
             this.bt_ColorAll.Text = "Color All";
             this.bt_ColorAll.UseVisualStyleBackColor = true;
-            this.bt_ColorAll.Click += new System.EventHandler(this.bt_ColorAll_Click_1);
+            this.bt_ColorAll.Click += new System.EventHandler(this.bt_ColorAll_Click);
             // 
             // cBox_DoubleHands
             // 
@@ -701,7 +701,7 @@ namespace PianoFX {
             this.bt_SelectColor.TabIndex = 37;
             this.bt_SelectColor.Text = "Select Color";
             this.bt_SelectColor.UseVisualStyleBackColor = true;
-            this.bt_SelectColor.Click += new System.EventHandler(this.bt_ColorAll_Click);
+            this.bt_SelectColor.Click += new System.EventHandler(this.bt_SelectColor_Click);
             // 
             // pnl_ColorRight
             // 

@@ -999,10 +999,9 @@ namespace PianoFX {
         }
 
         /// <summary>
-        /// The designer wires this to bt_SelectColor. It only picks and shows the colour and
-        /// recolours no note.
+        /// It only picks and shows the colour and recolours no note.
         /// </summary>
-        private void bt_ColorAll_Click(object sender, EventArgs e) {
+        private void bt_SelectColor_Click(object sender, EventArgs e) {
             if (_colorDialogAll.ShowDialog() != DialogResult.Cancel) {
                 pnl_ColorAll.BackColor = _colorDialogAll.Color;
                 colorOneNote = _colorDialogAll.Color;
@@ -1101,10 +1100,9 @@ namespace PianoFX {
         }
 
         /// <summary>
-        /// The designer wires this to bt_ColorAll. It applies the colour already picked to every
-        /// note.
+        /// It applies the colour already picked to every note.
         /// </summary>
-        private void bt_ColorAll_Click_1(object sender, EventArgs e) {
+        private void bt_ColorAll_Click(object sender, EventArgs e) {
             foreach (var note in _midiManager.GetAllSquareGL()) {
                 note.setNewColor(_colorDialogAll.Color);
             }
