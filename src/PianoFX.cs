@@ -268,6 +268,24 @@ namespace PianoFX {
             }
         }
 
+        /// <summary>
+        /// A keyboard at the current resolution, with the chosen key sprites.
+        /// </summary>
+        private Piano CreatePiano() {
+            // (12 * 4) + 4 evaluates to 52, the same value handed to Resolutioneur in the
+            // constructor.
+            return new Piano(
+                _resolutioneur.Width,
+                _resolutioneur.PianoHeight,
+                (12 * 4) + 4,
+                36,
+                _noteColor,
+                _resolutioneur,
+                _spritePianoWhite,
+                _spritePianoBlack
+            );
+        }
+
         private Sprite createSpriteFromXmlNode(XmlNode node) {
             return new Sprite(
                 node["url"].InnerText,
@@ -304,18 +322,7 @@ namespace PianoFX {
         private void InitializeGraphiqueComponent() {
             _blackSprite = new Sprite("ressources/black.png", 1, 1);
 
-            // (12 * 4) + 4 evaluates to 52, the same value handed to Resolutioneur in the
-            // constructor.
-            _piano = new Piano(
-                _resolutioneur.Width,
-                _resolutioneur.PianoHeight,
-                (12 * 4) + 4,
-                36,
-                _noteColor,
-                _resolutioneur,
-                _spritePianoWhite,
-                _spritePianoBlack
-			);
+            _piano = CreatePiano();
 
             // The black strip goes first, so that the keys are drawn over it.
             SpritesManager.drawSprite(
@@ -472,16 +479,7 @@ namespace PianoFX {
             _screenConfiguration.FPS = _frameSec;
             _openGLManager.Resize(_resolutionWidth, _resolutionHeight);
 
-            _piano = new Piano(
-                _resolutioneur.Width,
-                _resolutioneur.PianoHeight,
-                (12 * 4) + 4,
-                36,
-                _noteColor,
-                _resolutioneur,
-                _spritePianoWhite,
-                _spritePianoBlack
-			);
+            _piano = CreatePiano();
             _piano.setLight(_pianoLight);
 
             _lightManager.Refresh();
@@ -536,16 +534,7 @@ namespace PianoFX {
                 _resolutioneur.setResolution(_originalResolutionWidth, _originalResolutionHeight);
                 _openGLManager.Resize(_originalResolutionWidth, _originalResolutionHeight);
                 _midiManager.InitResolution(_screenConfiguration);
-                _piano = new Piano(
-                    _resolutioneur.Width,
-                    _resolutioneur.PianoHeight,
-                    (12 * 4) + 4,
-                    36,
-                    _noteColor,
-                    _resolutioneur,
-                    _spritePianoWhite,
-                    _spritePianoBlack
-                );
+                _piano = CreatePiano();
 
 				// Reloading the offsets from the track bars undoes the scaling applied before
 				// rendering.
@@ -983,16 +972,7 @@ namespace PianoFX {
                     if (_pianoIsVisible) {
                         _spritePianoWhite = myXml.CreateSprite("White");
                         _spritePianoBlack = myXml.CreateSprite("Black");
-                        _piano = new Piano(
-                            _resolutioneur.Width,
-                            _resolutioneur.PianoHeight,
-                            (12 * 4) + 4,
-                            36,
-                            _noteColor,
-                            _resolutioneur,
-                            _spritePianoWhite,
-                            _spritePianoBlack
-                        );
+                        _piano = CreatePiano();
                     }
                 }
             }
